@@ -66,10 +66,11 @@ public class Program
     public static string Show(GP_Repair Repair)
     {
         string[] Names = { "Dialog", "Panel_Repair", "Panel_Coins", "Panel_NonMoney", "Panel_Last_money", "Panel_Money" };
+        GameObject[] Objects = Dialogs(Repair);
         string Active = "Button_Plus=" + On(Repair.Button_Plus);
         for (int i = 0; i < Names.Length; i++)
         {
-            Active += " " + Names[i] + "=" + On(Dialogs(Repair)[i]);
+            Active += " " + Names[i] + "=" + On(Objects[i]);
         }
 
         string Labels = "T_Coins=" + Repair.T_Coins.text + " T_Tickets=" + Repair.T_Tickets.text

@@ -26,6 +26,15 @@ public class RepairTests
         return Repair;
     }
 
+    //Машина цела, сохранена, кнопка ремонта и диалог скрыты
+    static void RepairedInFull(GP_Repair Repair)
+    {
+        Assert.Equal(1f, PlayerPrefs.GetFloat("RD0"));
+        Assert.Equal(100, Repair.RepairDurabilitySlaider.CurSlider.value);
+        Assert.False(Repair.Button_Plus.activeSelf);
+        Assert.False(Repair.DialogPanelAnim.gameObject.activeSelf);
+    }
+
     #region Работы
 
     [Theory]
@@ -63,10 +72,7 @@ public class RepairTests
         Repair.Repair_Coins();
 
         Assert.Equal(12, PlayerPrefs.GetInt("Money_"));
-        Assert.Equal(1f, PlayerPrefs.GetFloat("RD0"));
-        Assert.Equal(100, Repair.RepairDurabilitySlaider.CurSlider.value);
-        Assert.False(Repair.Button_Plus.activeSelf);
-        Assert.False(Repair.DialogPanelAnim.gameObject.activeSelf);
+        RepairedInFull(Repair);
     }
 
     [Fact]
@@ -90,10 +96,7 @@ public class RepairTests
         Repair.Repair_Tickets();
 
         Assert.Equal(1, PlayerPrefs.GetInt("Ticket_"));
-        Assert.Equal(1f, PlayerPrefs.GetFloat("RD0"));
-        Assert.Equal(100, Repair.RepairDurabilitySlaider.CurSlider.value);
-        Assert.False(Repair.Button_Plus.activeSelf);
-        Assert.False(Repair.DialogPanelAnim.gameObject.activeSelf);
+        RepairedInFull(Repair);
     }
 
     [Fact]
