@@ -220,10 +220,9 @@ public class GP_Repair : MonoBehaviour
     public void Repair_Coins()
     {
 
-        // The float cost is compared before truncation, but the amount charged is the truncated
-        // whole number. With a cost of 988.13, the player needs at least 989 coins, and 988 are
-        // taken.
-        if (_Money >= RepairCostAll)
+        // The cost is compared and charged as the truncated whole number that the dialog shows.
+        // With a cost of 988.13, 988 coins are enough, and 988 are taken.
+        if (_Money >= (int)RepairCostAll)
         {
             _Money = _Money - (int)RepairCostAll;
             RepairDurability = 100;
@@ -266,6 +265,8 @@ public class GP_Repair : MonoBehaviour
             // durability past 100. The whole balance is still taken.
             RepairDurability = 100;
         }
+        // The full-repair price is recomputed for the damage that is left.
+        CalculateRepair();
 
         //Обнуление денег
         _Money = _Money - _Money;

@@ -87,6 +87,13 @@ public class RepairTests
         Assert.Equal(80, Repair.RepairDurabilitySlaider.CurSlider.value);
         Assert.True(Repair.Button_Plus.activeSelf);
         Assert.False(Repair.DialogPanelAnim.gameObject.activeSelf);
+
+        //Полный ремонт потом стоит только оставшуюся поломку: 988.13 - 500
+        PlayerPrefs.SetInt("Money_", 1000);
+        Repair.DialogOn();
+        Assert.Equal("'488", Repair.T_Repair_Coins.text);
+        Repair.Repair_Coins();
+        Assert.Equal(512, PlayerPrefs.GetInt("Money_"));
     }
 
     [Fact]
@@ -168,12 +175,12 @@ public class RepairTests
     [Fact]
     public void NotEnough_CoinsTicketsOrBoth()
     {
-        // 988 монет меньше цены 988.13
-        GP_Repair Repair = Dialog("carIndex=0", "RD0=0.6", "UpGr10=2", "Money_=988");
+        // 987 монет меньше цены 988
+        GP_Repair Repair = Dialog("carIndex=0", "RD0=0.6", "UpGr10=2", "Money_=987");
         Repair.Repair_Coins();
         Assert.True(Repair.Panel_NonMoney.activeSelf && Repair.Panel_Last_money.activeSelf && Repair.Panel_Money.activeSelf);
         Assert.False(Repair.Panel_Repair.activeSelf || Repair.Panel_Coins.activeSelf);
-        Assert.Equal(988, PlayerPrefs.GetInt("Money_"));
+        Assert.Equal(987, PlayerPrefs.GetInt("Money_"));
         Assert.Equal(60, Repair.RepairDurabilitySlaider.CurSlider.value);
 
         Repair = Dialog("carIndex=3", "RD3=0.5", "Money_=10", "Ticket_=4");
