@@ -136,7 +136,6 @@ public class GP_Repair : MonoBehaviour
     public void RepairReHaractir()
     {
         //Расчёт в игровых значения
-        float gg = (100 - RepairDurability) / 100;
 
             // The base price costs 0.15% per percent, plus a small extra term. For car 0, with a
             // price of 14000, that is 21 + 0.035 = 21.035.
